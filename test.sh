@@ -14,5 +14,6 @@ check 1 ZDSRDaemon ZDSRDaemon_Mini
 check 1 ZDSRMain
 check 0 ZDSRMain ZDSRDaemon
 check 0 ZDSRMain ZDSRDaemon_Mini
+check 0 ZDSRMain_x64 ZDSRDaemon
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

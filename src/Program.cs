@@ -14,9 +14,9 @@ namespace ZDSRStateChecker
             Process[] ZDSRMainProcess = Process.GetProcessesByName("ZDSRMain");
             Process[] ZDSRDaemonProcess = Process.GetProcessesByName("ZDSRDaemon");
             Process[] ZDSRDaemonMiniProcess = Process.GetProcessesByName("ZDSRDaemon_Mini");
-            Process[] ZDSRMainx64Process = Process.GetProcessesByName("ZDSRMain_x64.exe");
+            Process[] ZDSRMainx64Process = Process.GetProcessesByName("ZDSRMain_x64");
 
-            if(ZDSRMainProcess.Length > 0)
+            if(ZDSRMainProcess.Length > 0 || ZDSRMainx64Process.Length > 0)
             {
                 // Either helper process is enough.
                 if(ZDSRDaemonProcess.Length > 0 || ZDSRDaemonMiniProcess.Length > 0)
@@ -25,7 +25,7 @@ namespace ZDSRStateChecker
                     return;
                 }
             }
-            // Reached when the main process or both helpers are absent.
+            // Reached when both main processes or both helpers are absent.
             Environment.Exit(1);
         }
     }
